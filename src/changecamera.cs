@@ -21,7 +21,7 @@ public class changecamera : MonoBehaviour
     {
         camon = true;
         lastcamangle = true;
-        count = 0;
+        count = 1;
         asd.enabled = true;
 
         // changecamoff looks the clones up by their "(Clone)" names, so renaming these prefabs
@@ -44,8 +44,8 @@ public class changecamera : MonoBehaviour
     }
     public void OncameraChange()
     {
-        // Wrapping 3 to 0 before the increment cycles presses through 1, 2, 3, 1. View 1 is
-        // already active from Start, so the first press shows no change.
+        // Start leaves count at 1 for view 1, and wrapping 3 to 0 before the increment cycles
+        // presses through 2, 3, 1, 2.
         if(count==3)
         {
             count = 0;
