@@ -5,11 +5,11 @@ using UnityEngine;
 // Plays the engine's part: loads the rampwalk scene, runs frames, presses the camera button.
 var scene = new Scene();
 string On(GameObject o) => o == null ? "gone" : o.activeSelf ? "on" : "off";
-string Views() => string.Join(" ", new[] { "", "2", "3" }.Select(n => On(GameObject.Find($"Camera{n}(Clone)"))));
+string Views() => string.Join(" ", Enumerable.Range(0, 3).Select(i => On(Scene.View(i))));
 void Frame(string what)
 {
     GameObject.RunFrame(0.1f);
-    Console.WriteLine($"{what}: views {Views()}; view 1 at z = {GameObject.Find("Camera(Clone)")?.transform.position.z}");
+    Console.WriteLine($"{what}: views {Views()}; view 1 at z = {Scene.View(0)?.transform.position.z}");
 }
 
 for (int i = 1; i <= 4; i++) Frame("frame " + i);

@@ -5,6 +5,7 @@ public class Scene
 {
     public GameObject rampWalk = new GameObject("RampWalk"), canvasGroup = new GameObject("CanvasGroup"), hidden;
     public GameObject[] cameras = new GameObject[3], characters = new GameObject[5];
+    static readonly string[] names = { "Camera", "Camera2", "Camera3" };
     public changecamera changer;
     public characterselectionOFFsomecharcter selection;
 
@@ -15,7 +16,6 @@ public class Scene
         for (int i = 0; i < 5; i++) hidden = Child(panel, "Button" + i);
         changer = new GameObject("CameraChanger").AddComponent<changecamera>();
         changer.asd = changer.gameObject.AddComponent<AudioSource>();
-        string[] names = { "Camera", "Camera2", "Camera3" };
         for (int i = 0; i < 3; i++)
         {
             cameras[i] = new GameObject(names[i]);
@@ -35,6 +35,8 @@ public class Scene
         selection.character6 = characters[3];
         selection.character7 = characters[4];
     }
+
+    public static GameObject View(int i) => GameObject.Find(names[i] + "(Clone)");
 
     static GameObject Child(GameObject parent, string name)
     {

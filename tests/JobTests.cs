@@ -13,21 +13,20 @@ public class JobTests
         GameObject.RunFrame(0.1f);
     }
 
-    static GameObject View(int i) => GameObject.Find(new[] { "Camera(Clone)", "Camera2(Clone)", "Camera3(Clone)" }[i]);
-    static int ActiveView() => Enumerable.Range(0, 3).Single(i => View(i).activeSelf);
+    static int ActiveView() => Enumerable.Range(0, 3).Single(i => Scene.View(i).activeSelf);
 
     [Fact]
     public void CameraMovesFastToInitialThenSlowToFinalAndRepeatsWhenTurnedOn()
     {
-        var z = () => View(0).transform.position.z;
+        var z = () => Scene.View(0).transform.position.z;
         GameObject.RunFrame(0.1f);
         Assert.Equal(3, z(), 3);
         GameObject.RunFrame(0.1f);
         Assert.Equal(6.5f, z(), 3);
         GameObject.RunFrame(0.1f);
         Assert.Equal(7, z(), 3);
-        View(0).SetActive(false);
-        View(0).SetActive(true);
+        Scene.View(0).SetActive(false);
+        Scene.View(0).SetActive(true);
         GameObject.RunFrame(0.1f);
         Assert.Equal(6.5f, z(), 3);
     }
@@ -56,7 +55,7 @@ public class JobTests
     {
         new GameObject("CameraOff").AddComponent<changecamoff>();
         GameObject.RunFrame(0.1f);
-        Assert.All(Enumerable.Range(0, 3), i => Assert.Null(View(i)));
+        Assert.All(Enumerable.Range(0, 3), i => Assert.Null(Scene.View(i)));
     }
 
     [Fact]
