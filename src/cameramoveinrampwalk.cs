@@ -20,7 +20,7 @@ public class cameramoveinrampwalk : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if(transform.position != initialtarget.position && check==true)
+        if(check==true)
         {
             print("initial position move camera");
             // MoveTowards lands exactly on the target, so the equality check below can switch to

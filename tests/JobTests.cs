@@ -29,6 +29,11 @@ public class JobTests
         Scene.View(0).SetActive(true);
         GameObject.RunFrame(0.1f);
         Assert.Equal(6.5f, z(), 3);
+        Scene.View(0).transform.position = new Vector3(0, 0, 6);
+        Scene.View(0).SetActive(false);
+        Scene.View(0).SetActive(true);
+        GameObject.RunFrame(0.1f);
+        Assert.Equal(6.5f, z(), 3);
     }
 
     [Fact]
